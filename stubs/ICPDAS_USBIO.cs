@@ -36,7 +36,6 @@ namespace ICPDAS
         private static readonly Stopwatch s_Clock = Stopwatch.StartNew();
 
         private Module m_Module;
-        private uint m_CommTimeout = 1000;
 
         private sealed class Module
         {
@@ -124,9 +123,9 @@ namespace ICPDAS
         public static bool SUPPORT_PO(byte mask) { return (mask & IO_PO) != 0; }
         public static bool SUPPORT_PI(byte mask) { return (mask & IO_PI) != 0; }
 
+        // The simulated module answers at once, so there is no timeout to keep.
         public int SetCommTimeout(uint ms)
         {
-            m_CommTimeout = ms;
             return ERR_NONE;
         }
 

@@ -9,17 +9,10 @@ namespace USB_2000_Utility.Tests
 {
     public class AIPageTests
     {
-        private static FormUSBDevice OpenAITab(byte byBoardID)
-        {
-            FormUSBDevice form = Open(1043, byBoardID);
-            ShowTab(form, "AI");
-            return form;
-        }
-
         [Fact]
         public void ListsChannelsAndPollsValues()
         {
-            using (FormUSBDevice form = OpenAITab(30))
+            using (FormUSBDevice form = OpenTab(1043, 30, "AI"))
             {
                 ListView lv = Find<ListView>(form, "lvChInfo");
                 Assert.All(Column(lv, DeviceIOPage.IDX_COLUMN_TYPE), t => Assert.Equal("-10 V ~ +10 V", t));
@@ -43,7 +36,7 @@ namespace USB_2000_Utility.Tests
                 io.AI_SetChEnable(new byte[] { 0xF7 });
                 io.AI_SetChCJCOffset(new float[] { 0, 0, 0, 1.5f, 0, 0, 0, 0 });
             }
-            using (FormUSBDevice form = OpenAITab(31))
+            using (FormUSBDevice form = OpenTab(1043, 31, "AI"))
             {
                 SelectRows(form, 3);
                 Assert.Equal("0 V ~ +10 V", Find<ComboBox>(form, "cbxType").Text);
@@ -56,7 +49,7 @@ namespace USB_2000_Utility.Tests
         [Fact]
         public void ChannelSettingsReachTheModuleForSelectedChannelsAndAll()
         {
-            using (FormUSBDevice form = OpenAITab(32))
+            using (FormUSBDevice form = OpenTab(1043, 32, "AI"))
             using (ICPDAS_USBIO io = Module(1043, 32))
             {
                 byte[] byTypes = new byte[8], byEnable = new byte[1];
@@ -85,7 +78,7 @@ namespace USB_2000_Utility.Tests
         [Fact]
         public void DeviceAndCJCSettingsReachTheModule()
         {
-            using (FormUSBDevice form = OpenAITab(33))
+            using (FormUSBDevice form = OpenTab(1043, 33, "AI"))
             using (ICPDAS_USBIO io = Module(1043, 33))
             {
                 Find<ComboBox>(form, "cbxFilterRejection").SelectedIndex = 1;
@@ -109,7 +102,7 @@ namespace USB_2000_Utility.Tests
         [Fact]
         public void ASetWithNoChannelSelectedAsksForOne()
         {
-            using (FormUSBDevice form = OpenAITab(34))
+            using (FormUSBDevice form = OpenTab(1043, 34, "AI"))
             using (ICPDAS_USBIO io = Module(1043, 34))
             {
                 SelectRows(form);

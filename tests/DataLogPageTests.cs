@@ -9,8 +9,7 @@ namespace USB_2000_Utility.Tests
     {
         private static FormUSBDevice StartLog(byte byBoardID, int iStartCh, int iTotalCh)
         {
-            FormUSBDevice form = Open(1108, byBoardID);
-            ShowTab(form, "Data Log");
+            FormUSBDevice form = OpenTab(1108, byBoardID, "Data Log");
             Find<NumericUpDown>(form, "numStartCh").Value = iStartCh;
             Find<NumericUpDown>(form, "numTotalCh").Value = iTotalCh;
             Find<NumericUpDown>(form, "numLogWidth").Value = 1000;

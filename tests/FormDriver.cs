@@ -22,6 +22,13 @@ namespace USB_2000_Utility.Tests
             return form;
         }
 
+        public static FormUSBDevice OpenTab(ushort usDeviceID, byte byBoardID, string szTab)
+        {
+            FormUSBDevice form = Open(usDeviceID, byBoardID);
+            ShowTab(form, szTab);
+            return form;
+        }
+
         /// <summary>
         /// A second handle on the module, to read back what the form wrote.
         /// </summary>

@@ -9,13 +9,6 @@ namespace USB_2000_Utility.Tests
 {
     public class PIPageTests
     {
-        private static FormUSBDevice OpenPITab(byte byBoardID)
-        {
-            FormUSBDevice form = Open(1108, byBoardID);
-            ShowTab(form, "PI");
-            return form;
-        }
-
         private static uint[] Counts(ListView lv, int iBase)
         {
             return Column(lv, DeviceIOPage.IDX_COLUMN_VALUE).Select(v => System.Convert.ToUInt32(v, iBase)).ToArray();
@@ -24,7 +17,7 @@ namespace USB_2000_Utility.Tests
         [Fact]
         public void ListsCountersAndPollsCounts()
         {
-            using (FormUSBDevice form = OpenPITab(40))
+            using (FormUSBDevice form = OpenTab(1108, 40, "PI"))
             {
                 ListView lv = Find<ListView>(form, "lvChInfo");
                 Assert.All(Column(lv, DeviceIOPage.IDX_COLUMN_TYPE), t => Assert.Equal("Up Counter", t));
@@ -46,7 +39,7 @@ namespace USB_2000_Utility.Tests
                 io.PI_SetLPFilterEnable(new byte[] { 0x10 });
                 io.PI_SetLPFilterWidth(new ushort[] { 1, 1, 1, 1, 7, 1, 1, 1 });
             }
-            using (FormUSBDevice form = OpenPITab(41))
+            using (FormUSBDevice form = OpenTab(1108, 41, "PI"))
             {
                 SelectRows(form, 4);
                 Assert.Equal("Frequency", Find<ComboBox>(form, "cbxType").Text);
@@ -60,7 +53,7 @@ namespace USB_2000_Utility.Tests
         [Fact]
         public void CounterSettingsReachTheModuleForSelectedCountersAndAll()
         {
-            using (FormUSBDevice form = OpenPITab(42))
+            using (FormUSBDevice form = OpenTab(1108, 42, "PI"))
             using (ICPDAS_USBIO io = Module(1108, 42))
             {
                 byte[] byTypes = new byte[8], byTrig = new byte[8], byLPF = new byte[1];
@@ -89,7 +82,7 @@ namespace USB_2000_Utility.Tests
         [Fact]
         public void ClearCountResetsTheSelectedCountersOrAll()
         {
-            using (FormUSBDevice form = OpenPITab(43))
+            using (FormUSBDevice form = OpenTab(1108, 43, "PI"))
             using (ICPDAS_USBIO io = Module(1108, 43))
             {
                 uint[] uiCounts = new uint[8];

@@ -39,22 +39,22 @@ namespace ControlComponent
         public void SetTypeComboBox(string[] szTypes, byte[] byTypeCodes)
         {
             m_byTypeCodes = byTypeCodes;
-            SetComboBox(cbxType, szTypes);
+            DeviceIOPage.SetComboBox(cbxType, szTypes);
         }
 
         public void SetDataFormatComboBox(string[] szItems)
         {
-            SetComboBox(cbxDataFormat, szItems);
+            DeviceIOPage.SetComboBox(cbxDataFormat, szItems);
         }
 
         public void SetFilterRejectionComboBox(string[] szItems)
         {
-            SetComboBox(cbxFilterRejection, szItems);
+            DeviceIOPage.SetComboBox(cbxFilterRejection, szItems);
         }
 
         public void SetWireDetectionComboBox(string[] szItems)
         {
-            SetComboBox(cbxWireDetection, szItems);
+            DeviceIOPage.SetComboBox(cbxWireDetection, szItems);
         }
 
         public void RefreshType(byte byTypeCode)
@@ -94,17 +94,7 @@ namespace ControlComponent
         /// </summary>
         public void RefreshChSelectString(int[] iSelChannels)
         {
-            lblChSelect.Text = "Channel: " + (iSelChannels.Length == m_byTotalCh ? "All" : string.Join(",", iSelChannels));
-        }
-
-        private static void SetComboBox(ComboBox cbx, string[] szItems)
-        {
-            cbx.Items.Clear();
-            cbx.Items.AddRange(szItems);
-            if (cbx.Items.Count > 0)
-            {
-                cbx.SelectedIndex = 0;
-            }
+            lblChSelect.Text = DeviceIOPage.ChSelectString(iSelChannels, m_byTotalCh);
         }
 
         private void btnSetType_Click(object sender, EventArgs e)

@@ -58,6 +58,27 @@ namespace ControlComponent
             lvChInfo.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
         }
 
+        /// <summary>
+        /// Fills a setting control's combo box and selects its first item.
+        /// </summary>
+        internal static void SetComboBox(ComboBox cbx, string[] szItems)
+        {
+            cbx.Items.Clear();
+            cbx.Items.AddRange(szItems);
+            if (cbx.Items.Count > 0)
+            {
+                cbx.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// The selected channels as a setting control shows them, "All" when every channel is.
+        /// </summary>
+        internal static string ChSelectString(int[] iSelChannels, int iTotalCh)
+        {
+            return "Channel: " + (iSelChannels.Length == iTotalCh ? "All" : string.Join(",", iSelChannels));
+        }
+
         private void UpdateColumn(int iColumn, string[] szData)
         {
             lvChInfo.BeginUpdate();

@@ -35,9 +35,7 @@ namespace ControlComponent
         public void SetTypeComboBox(string[] szTypes, byte[] byTypeCodes)
         {
             m_byTypeCodes = byTypeCodes;
-            cbxType.Items.Clear();
-            cbxType.Items.AddRange(szTypes);
-            cbxType.SelectedIndex = (szTypes.Length > 0) ? 0 : -1;
+            DeviceIOPage.SetComboBox(cbxType, szTypes);
         }
 
         /// <summary>
@@ -45,9 +43,7 @@ namespace ControlComponent
         /// </summary>
         public void SetTrigModeComboBox(string[] szTrigModes)
         {
-            cbxTrigMode.Items.Clear();
-            cbxTrigMode.Items.AddRange(szTrigModes);
-            cbxTrigMode.SelectedIndex = (szTrigModes.Length > 0) ? 0 : -1;
+            DeviceIOPage.SetComboBox(cbxTrigMode, szTrigModes);
         }
 
         public void RefreshType(byte byTypeCode)
@@ -71,7 +67,7 @@ namespace ControlComponent
         /// </summary>
         public void RefreshChSelectString(int[] iSelChannels)
         {
-            lblChSelect.Text = "Channel: " + (iSelChannels.Length == m_byTotalCh ? "All" : string.Join(",", iSelChannels));
+            lblChSelect.Text = DeviceIOPage.ChSelectString(iSelChannels, m_byTotalCh);
         }
 
         private void btnSetType_Click(object sender, EventArgs e)
