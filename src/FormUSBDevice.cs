@@ -199,8 +199,8 @@ namespace USB_2000_Utility
                     // their cached values.
                     if ((err = (m_UsbIO.AI_SetChCJCOffset(m_fAIChOffset))) != 0)
                     {
-                        PutMeesageToLog("Set analog input type code failure", err);
-                        m_UsbIO.AI_GetTypeCode(m_byAIChTypeCode);
+                        PutMeesageToLog("Set analog input channel CJC offset failure", err);
+                        m_UsbIO.AI_GetChCJCOffset(m_fAIChOffset);
                         bResult = false;
                     }
                 }
@@ -212,14 +212,14 @@ namespace USB_2000_Utility
                     }
                     if ((err = (m_UsbIO.AI_SetChCJCOffset(m_fAIChOffset))) != 0)
                     {
-                        PutMeesageToLog("Set analog input type code failure", err);
-                        m_UsbIO.AI_GetTypeCode(m_byAIChTypeCode);
+                        PutMeesageToLog("Set analog input channel CJC offset failure", err);
+                        m_UsbIO.AI_GetChCJCOffset(m_fAIChOffset);
                         bResult = false;
                     }
                 }
                 if (bResult == false)
                 {
-                    settingControl.RefreshType(m_byAIChTypeCode[page.DataListView.SelectedIndices[0]]);
+                    settingControl.RefreshChCJCEnable(true, m_fAIChOffset[page.DataListView.SelectedIndices[0]]);
                 }
 
             }
@@ -454,9 +454,9 @@ namespace USB_2000_Utility
             m_UsbIO.GetPITotal(ref m_byPITotalCh);
             m_byPIChTypeCode = new byte[m_byPITotalCh];
             m_byPITrigMode = new byte[m_byPITotalCh];
-            // One filter-enable bit per channel, eight per byte. For example, 16 channels give 16
-            // >> 3 = 2 bytes.
-            m_byPILPFEnable = new byte[m_byPITotalCh >> 3];
+            // One filter-enable bit per channel, eight per byte, rounded up. For example, 4 channels
+            // need (4 + 7) >> 3 = 1 byte and 16 channels need 2.
+            m_byPILPFEnable = new byte[(m_byPITotalCh + 7) >> 3];
             m_usPILPFWidth = new ushort[m_byPITotalCh];
 
             m_UsbIO.PI_GetTypeCode(m_byPIChTypeCode);
@@ -525,7 +525,7 @@ namespace USB_2000_Utility
             tpDataLog.Tag = "Data Log";
             ControlComponent.DataLogPage dataLogPage =
                 new ControlComponent.DataLogPage(Convert.ToInt32(m_byPITotalCh), 60000, 10000);
-            piPage.Dock = DockStyle.Fill;
+            dataLogPage.Dock = DockStyle.Fill;
             dataLogPage.StartLogClick += new ControlComponent.DataLogPage.EventHandler_StartLogClick(DataLogPge_StartLogClick);
             dataLogPage.GetBulkFinish += new ControlComponent.DataLogPage.EventHandler_GetBulkFinish(DataLogPge_GetBulkFinish);
 

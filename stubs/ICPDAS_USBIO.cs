@@ -1,5 +1,6 @@
 // Stand-in for the vendor's USB I/O module library: a simulated module, no hardware.
-// Device ID 1043 is an 8-channel analog input module, 1108 an 8-channel counter module.
+// Device ID 1043 is an 8-channel analog input module, 1108 an 8-channel counter module and
+// 1104 a 4-channel counter module.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -29,6 +30,7 @@ namespace ICPDAS
 
         private const ushort DEV_AI = 1043;
         private const ushort DEV_PI = 1108;
+        private const ushort DEV_PI4 = 1104;
         private const int NICKNAME_MAX = 32;
 
         // Settings of every module opened so far, per (device ID, board ID), for the life of the process.
@@ -63,7 +65,7 @@ namespace ICPDAS
                 Mask = ai ? IO_AI : IO_PI;
                 FwVer = (ushort)(ai ? 105 : 102);
                 AITotal = (byte)(ai ? 8 : 0);
-                PITotal = (byte)(ai ? 0 : 8);
+                PITotal = (byte)(ai ? 0 : deviceID == DEV_PI4 ? 4 : 8);
                 DefaultName = ai ? "Simulated AI module" : "Simulated PI module";
                 UserBoardID = boardID;
                 AIResolution = Enumerable.Repeat((byte)16, AITotal).ToArray();
@@ -72,7 +74,7 @@ namespace ICPDAS
                 ClearCount(0, PITotal);
             }
 
-            // Channel masks are packed 8 channels a byte; both modules have 8 channels (or none).
+            // Channel masks are packed 8 channels a byte, the last byte partly used.
             public void LoadDefault()
             {
                 NickName = DefaultName;
@@ -135,7 +137,7 @@ namespace ICPDAS
             {
                 return ERR_ALREADY_OPEN;
             }
-            if (deviceID != DEV_AI && deviceID != DEV_PI)
+            if (deviceID != DEV_AI && deviceID != DEV_PI && deviceID != DEV_PI4)
             {
                 return ERR_NO_DEVICE;
             }

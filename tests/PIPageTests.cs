@@ -80,6 +80,22 @@ namespace USB_2000_Utility.Tests
         }
 
         [Fact]
+        public void FilterSettingReachesAModuleOfFewerThanEightCounters()
+        {
+            using (FormUSBDevice form = Open(1104, 44))
+            using (ICPDAS_USBIO io = Module(1104, 44))
+            {
+                byte[] byLPF = new byte[1];
+                Assert.Empty(Messages(() => ShowTab(form, "PI")));
+                SelectRows(form, 3);
+                Find<CheckBox>(form, "chkLPFEnable").Checked = true;
+                Assert.Empty(Click(form, "btnSetLPF"));
+                io.PI_GetLPFilterEnable(byLPF);
+                Assert.Equal(0x08, byLPF[0]);
+            }
+        }
+
+        [Fact]
         public void ClearCountResetsTheSelectedCountersOrAll()
         {
             using (FormUSBDevice form = OpenTab(1108, 43, "PI"))

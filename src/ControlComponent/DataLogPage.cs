@@ -26,8 +26,6 @@ namespace ControlComponent
         public DataLogPage(int i_iTotalCh, int i_iMaxLogWidthMs, int i_iMaxSampleRateHz)
         {
             InitializeComponent();
-            // The form adds the page to its tab without docking it, so the page fills the tab itself.
-            Dock = DockStyle.Fill;
             numStartCh.Maximum = i_iTotalCh - 1;
             numTotalCh.Maximum = i_iTotalCh;
             numLogWidth.Maximum = i_iMaxLogWidthMs;
