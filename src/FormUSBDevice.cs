@@ -115,12 +115,12 @@ namespace USB_2000_Utility
             m_UsbIO.AI_GetSupportTypeCode(byTypesSupport);
             for (int i = 0; i < byTotalSupportTypes; i++)
             {
-                szTypeSupport[i] = m_TypeCodeTable[(int)byTypesSupport[i]];
+                szTypeSupport[i] = m_TypeCodeTable[byTypesSupport[i]];
             }
             settingControl.SetTypeComboBox(szTypeSupport, byTypesSupport);
             for (int i = 0; i < byTotalSupportTypes; i++)
             {
-                szTypeSupport[i] = m_TypeCodeTable[(int)byTypesSupport[i]];
+                szTypeSupport[i] = m_TypeCodeTable[byTypesSupport[i]];
             }
             settingControl.SetTypeComboBox(szTypeSupport, byTypesSupport);
             settingControl.SetDataFormatComboBox(new string[] { "Engineering", "Percent", "2's complement" });
@@ -150,7 +150,7 @@ namespace USB_2000_Utility
                 }
                 // Row i is channel i. Its type text comes from the type-code table indexed by the
                 // cached code.
-                lvItem.SubItems[ControlComponent.DeviceIOPage.IDX_COLUMN_TYPE].Text = m_TypeCodeTable[(int)m_byAIChTypeCode[i]];
+                lvItem.SubItems[ControlComponent.DeviceIOPage.IDX_COLUMN_TYPE].Text = m_TypeCodeTable[m_byAIChTypeCode[i]];
                 // "*****" is the placeholder that RefreshValue also shows for disabled AI
                 // channels.
                 lvItem.SubItems[ControlComponent.DeviceIOPage.IDX_COLUMN_VALUE].Text = "*****";
@@ -286,7 +286,7 @@ namespace USB_2000_Utility
                 string[] szValue = new string[m_byAITotalCh];
                 for (int i = 0; i < m_byAITotalCh; i++)
                 {
-                    szValue[i] = m_TypeCodeTable[(int)m_byAIChTypeCode[i]];
+                    szValue[i] = m_TypeCodeTable[m_byAIChTypeCode[i]];
                 }
                 page.UpdateDataListView.Invoke(ControlComponent.DeviceIOPage.IDX_COLUMN_TYPE, szValue);
 
@@ -483,7 +483,7 @@ namespace USB_2000_Utility
             m_UsbIO.PI_GetSupportTypeCode(byTypesSupport);
             for (int i = 0; i < byTotalSupportTypes; i++)
             {
-                szTypeSupport[i] = m_TypeCodeTable[(int)byTypesSupport[i]];
+                szTypeSupport[i] = m_TypeCodeTable[byTypesSupport[i]];
             }
             settingControl.SetTypeComboBox(szTypeSupport, byTypesSupport);
             settingControl.SetTrigModeComboBox(new string[] { "Falling Edge", "Rising Edge", "Both" });
@@ -506,7 +506,7 @@ namespace USB_2000_Utility
                 {
                     lvItem.SubItems.Add("");
                 }
-                lvItem.SubItems[ControlComponent.DeviceIOPage.IDX_COLUMN_TYPE].Text = m_TypeCodeTable[(int)m_byPIChTypeCode[i]];
+                lvItem.SubItems[ControlComponent.DeviceIOPage.IDX_COLUMN_TYPE].Text = m_TypeCodeTable[m_byPIChTypeCode[i]];
                 lvItem.SubItems[ControlComponent.DeviceIOPage.IDX_COLUMN_VALUE].Text = "*****";
                 piPage.DataListView.Items.Add(lvItem);
             }
@@ -524,7 +524,7 @@ namespace USB_2000_Utility
             tpDataLog.Name = "Data Log";
             tpDataLog.Tag = "Data Log";
             ControlComponent.DataLogPage dataLogPage =
-                new ControlComponent.DataLogPage(Convert.ToInt32(m_byPITotalCh), 60000, 10000);
+                new ControlComponent.DataLogPage(m_byPITotalCh, 60000, 10000);
             dataLogPage.Dock = DockStyle.Fill;
             dataLogPage.StartLogClick += new ControlComponent.DataLogPage.EventHandler_StartLogClick(DataLogPge_StartLogClick);
             dataLogPage.GetBulkFinish += new ControlComponent.DataLogPage.EventHandler_GetBulkFinish(DataLogPge_GetBulkFinish);
@@ -785,7 +785,7 @@ namespace USB_2000_Utility
                 string[] szValue = new string[m_byPITotalCh];
                 for (int i = 0; i < m_byPITotalCh; i++)
                 {
-                    szValue[i] = m_TypeCodeTable[(int)m_byPIChTypeCode[i]];
+                    szValue[i] = m_TypeCodeTable[m_byPIChTypeCode[i]];
                 }
                 page.UpdateDataListView.Invoke(ControlComponent.DeviceIOPage.IDX_COLUMN_TYPE, szValue);
             }
@@ -867,7 +867,7 @@ namespace USB_2000_Utility
                     settingCtl.RefreshType(m_byAIChTypeCode[idxSel]);
                     // idxSel is the channel whose settings fill the panel. Its enable flag is bit
                     // (idxSel % 8) of byte (idxSel >> 3).
-                    settingCtl.RefreshChEnable(((m_byAIChEnable[idxSel >> 3] >> Convert.ToByte(idxSel % 8)) & 0x01) > 0);
+                    settingCtl.RefreshChEnable(((m_byAIChEnable[idxSel >> 3] >> (idxSel % 8)) & 0x01) > 0);
                     settingCtl.RefreshChCJCEnable(true, m_fAIChOffset[idxSel]);
                     int[] selData = new int[page.DataListView.SelectedIndices.Count];
                     for (int i = 0; i < page.DataListView.SelectedIndices.Count; i++)
