@@ -118,11 +118,6 @@ namespace USB_2000_Utility
                 szTypeSupport[i] = m_TypeCodeTable[byTypesSupport[i]];
             }
             settingControl.SetTypeComboBox(szTypeSupport, byTypesSupport);
-            for (int i = 0; i < byTotalSupportTypes; i++)
-            {
-                szTypeSupport[i] = m_TypeCodeTable[byTypesSupport[i]];
-            }
-            settingControl.SetTypeComboBox(szTypeSupport, byTypesSupport);
             settingControl.SetDataFormatComboBox(new string[] { "Engineering", "Percent", "2's complement" });
             settingControl.SetFilterRejectionComboBox(new string[] { "60Hz", "50Hz" });
             settingControl.SetWireDetectionComboBox(new string[] { "Disable", "Enable" });
@@ -160,7 +155,7 @@ namespace USB_2000_Utility
             aiPage.AdjustListViewColumns();
 
             aiPage.Dock = DockStyle.Fill;
-            aiPage.LvChInfo_SelectedIndexChanged += new ControlComponent.DeviceIOPage.EventHandler_LvChInfo_SelectedIndexChanged(IOPage_LvChInfo_SelectedIndexChanged); ;
+            aiPage.LvChInfo_SelectedIndexChanged += new ControlComponent.DeviceIOPage.EventHandler_LvChInfo_SelectedIndexChanged(IOPage_LvChInfo_SelectedIndexChanged);
             aiPage.NumPollInterval_ValueChanged += new ControlComponent.DeviceIOPage.EventHandler_numPollInterval_ValueChanged(IOPage_NumPollInterval_ValueChanged);
             tpAI.Controls.Add(aiPage);
             tabControl.TabPages.Add(tpAI);
